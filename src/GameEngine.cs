@@ -370,14 +370,18 @@ public class GameEngine : MonoBehaviour
     /// </summary>
     public bool beblocked(int start_x, int start_y, int final_x, int final_y)
     {
+        // A slide covers at least one square, so the square the piece stands on is no destination.
+        if (start_x == final_x && start_y == final_y)
+        {
+            return true;
+        }
         // Same X means a move along Y. Otherwise the move is treated as being along X.
         if (start_x == final_x)
         {
             if (final_y >= start_y)
             {
                 // The loop starts one past the start, so the moving piece's own occupied cell is
-                // never counted. When start and destination are equal, the loop runs zero times
-                // and the result is "not blocked".
+                // never counted.
                 for (int i = start_y + 1; i <= final_y; i++)
                 {
                     if (board[start_x - 1, i - 1] != 0)

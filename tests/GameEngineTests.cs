@@ -86,12 +86,13 @@ public class GameEngineTests
         Assert.False(game.canvas.activeSelf);
     }
 
-    // Job 4: a square out of line, a piece in the way and a piece on the target each leave the
-    // board, the turn and the required colour as they were.
+    // Job 4: a square out of line, a piece in the way, a piece on the target and the piece's own
+    // square each leave the board, the turn and the required colour as they were.
     [Theory]
     [InlineData(3, 3)]
     [InlineData(1, 1)]
     [InlineData(4, 4)]
+    [InlineData(4, 1)]
     public void IllegalClickChangesNothing(int x, int y)
     {
         GameEngine game = Scene.Build();
