@@ -448,8 +448,9 @@ public class GameEngine : MonoBehaviour
     /// </summary>
     public Piece move_the_piece(int movegoal_x, int movegoal_y, Piece movepiece)
     {
-        // Clears the starting cell before anything else. If this ran after line 348, a move to the
-        // same square would leave that cell at 0, and the board would lose track of the piece.
+        // Clears the starting cell before anything else. If this ran after the destination is
+        // marked, a move to the same square would leave that cell at 0, and the board would lose
+        // track of the piece.
         board[movepiece.X - 1, movepiece.Y - 1] = 0;
         int change_x = movegoal_x - movepiece.X;
         int change_y = movegoal_y - movepiece.Y;
